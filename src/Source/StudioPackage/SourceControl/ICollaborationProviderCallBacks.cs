@@ -1,0 +1,6 @@
+namespace SourceControl
+{
+	interface ICollaborationProviderCallBacks
+	{
+	}
+}
