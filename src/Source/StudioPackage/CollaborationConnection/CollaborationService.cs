@@ -31,7 +31,7 @@ namespace Microsoft.TeamFoundation.Collaboration
 			m_pCallBacks = null;
 		}
 
-		unsafe protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool h)
+		unsafe protected virtual void Dispose(bool h)
 		{
 			if (h)
 			{
