@@ -32,7 +32,7 @@ public unsafe class Tests
 	{
 		public static bool Disposing;
 		public Probe(ICollaborationProviderCallBacksStudio* pCallBacks) : base(pCallBacks) { }
-		protected override void Dispose(bool h) { Disposing = h; base.Dispose(h); }
+		protected override void Dispose(bool disposing) { Disposing = disposing; base.Dispose(disposing); }
 		~Probe() { Dispose(false); }
 	}
 }

@@ -31,9 +31,9 @@ namespace Microsoft.TeamFoundation.Collaboration
 			m_pCallBacks = null;
 		}
 
-		unsafe protected virtual void Dispose(bool h)
+		unsafe protected virtual void Dispose(bool disposing)
 		{
-			if (h)
+			if (disposing)
 			{
 				m_pCallBacks = null;
 			}
