@@ -44,5 +44,5 @@ namespace Microsoft.TeamFoundation.Collaboration
 			Dispose(true);
 			GC.SuppressFinalize(this);
 		}
-	};
+	}
 }
